@@ -22,7 +22,8 @@ namespace archiver
 			Console.WriteLine("archiving current dir");
 			// The destination is concatenated without a separator, so it must end with a
 			// backslash. Date parts are not zero-padded.
-			thecommand = Quote(archivedest +"TelnoNo-"+ System.DateTime.Now.Month + "-"+  System.DateTime.Now.Day +"-"+  System.DateTime.Now.Year +"-("+ System.DateTime.Now.Hour +"h"+ System.DateTime.Now.Minute +"m).zip") + " " + Quote(saveloc+"*");
+			System.DateTime curtime = System.DateTime.Now;
+			thecommand = Quote(archivedest +"TelnoNo-"+ curtime.Month + "-"+  curtime.Day +"-"+  curtime.Year +"-("+ curtime.Hour +"h"+ curtime.Minute +"m).zip") + " " + Quote(saveloc+"*");
 			Console.WriteLine("archive name is:"+thecommand);
 			// exclude.lst is resolved against the current working directory. Main returns without
 			// waiting for zip to finish.
